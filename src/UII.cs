@@ -22,7 +22,7 @@ public class UII : MonoBehaviour
     void OnGUI()
     {
         // At 1920x1080 the rect is x=960, y=135, 640x108: a third of the width, right of centre.
-        if(GUI.Button(new Rect(2 * width / 3 - width / 8, height / 8, width / 3, height / 10), "VCL"))
+        if(GUI.Button(new Rect(2 * width / 3 - width / 6, height / 8, width / 3, height / 10), "VCL"))
         {
             
         }
