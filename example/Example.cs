@@ -73,15 +73,15 @@ public static class Example
     static void Press(string method)
     {
         var flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-        var script = scripts.FirstOrDefault(s => s.GetType().GetMethod(method, flags, Type.EmptyTypes) != null);
-        if (script == null)
+        var button = scripts.Select(s => (script: s, handler: s.GetType().GetMethod(method, flags, Type.EmptyTypes))).FirstOrDefault(b => b.handler != null);
+        if (button.handler == null)
         {
             Console.Error.WriteLine("no button for " + method + " in this scene");
             return;
         }
         try
         {
-            script.GetType().GetMethod(method, flags, Type.EmptyTypes).Invoke(script, null);
+            button.handler.Invoke(button.script, null);
         }
         catch (TargetInvocationException e)
         {
