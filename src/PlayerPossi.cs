@@ -38,7 +38,6 @@ public class PlayerPossi : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        int N = PlayerPrefs.GetInt("pla1");
         // Slots below n are never repainted here, so their images keep whatever sprite they were
         // given in the scene.
         for (int i = n; i < k.Length; i++)
